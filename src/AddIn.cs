@@ -72,9 +72,19 @@ namespace OBDEDEX.OBJImport
             ((Command)sender).IsEnabled = true;
         }
 
+        public void Register_Executing(object sender, EventArgs e)
+        {
+            MessageBox.Show(LicenceServer.Register(Environment.MachineName) ? "Registered." : "Registration refused.", "Register");
+        }
+
         public void About_Updating(object sender, EventArgs e)
         {
             ((Command)sender).IsEnabled = true;
+        }
+
+        public void About_Executing(object sender, EventArgs e)
+        {
+            MessageBox.Show("OBJ Import for SpaceClaim\nVersion " + Assembly.GetExecutingAssembly().GetName().Version, "About");
         }
 
         void InitializeImport()
