@@ -14,9 +14,6 @@ namespace OBDEDEX.OBJImport
     public partial class AddIn : AddInBase, IExtensibility, IRibbonExtensibility, ICommandExtensibility
     {
         private static ResourceManager resourceManager;
-        public AddIn()
-        {
-        }
         public virtual bool Connect()
         {
             return true;
@@ -28,14 +25,9 @@ namespace OBDEDEX.OBJImport
 
         public virtual string GetCustomUI()
         {
-            StreamReader streamReader = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("Ribbon.xml"));
-            try
+            using (StreamReader streamReader = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("Ribbon.xml")))
             {
                 return streamReader.ReadToEnd();
-            }
-            finally
-            {
-                streamReader.Dispose();
             }
         }
 
