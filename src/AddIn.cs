@@ -46,7 +46,7 @@ namespace OBDEDEX.OBJImport
 
         public void Import_Executing(object sender, EventArgs e)
         {
-            Module1.ach();
+            Module1.Import();
         }
 
         public void Help_Updating(object sender, EventArgs e)
@@ -56,7 +56,7 @@ namespace OBDEDEX.OBJImport
 
         public void Help_Executing(object sender, EventArgs e)
         {
-            Module1.aci();
+            Module1.ShowHelp();
         }
 
         public void Register_Updating(object sender, EventArgs e)

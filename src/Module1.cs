@@ -9,26 +9,26 @@ using SpaceClaim.Api.V4.Geometry;
 
 public static class Module1
 {
-    internal static unsafe void aeg(NativeHandle* e, NativeHandle* p)
+    internal static unsafe void CopyHandle(NativeHandle* handle, NativeHandle* source)
     {
-        *e = *p;
+        *handle = *source;
     }
 
-    internal static unsafe void aeh(NativeHandle* e)
+    internal static unsafe void DestroyHandle(NativeHandle* handle)
     {
-        *e = new NativeHandle();
+        *handle = new NativeHandle();
     }
 
-    public static void ach()
+    public static void Import()
     {
         OpenFileDialog dialog = new OpenFileDialog { Filter = "Wavefront OBJ files (*.obj)|*.obj" };
         if (dialog.ShowDialog() == DialogResult.OK)
         {
-            ach(dialog.FileName);
+            Import(dialog.FileName);
         }
     }
 
-    public static void ach(string fileName)
+    public static void Import(string fileName)
     {
         List<Point> vertices = new List<Point>();
         HashSet<string> edges = new HashSet<string>();
@@ -54,7 +54,7 @@ public static class Module1
         }
     }
 
-    public static void aci()
+    public static void ShowHelp()
     {
         using (StreamReader streamReader = new StreamReader(typeof(Module1).Assembly.GetManifestResourceStream("Help.txt")))
         {

@@ -27,7 +27,7 @@ public class Tests
         File.WriteAllText(fileName, "v 0 0 0\nv 2 0 0\nv 0 2 0\nv 2 2 0\nvn 0 0 1\nf 1//1 2//1 3//1\nf 2/1 4/1 3/1\n");
         StringWriter output = new StringWriter();
         Console.SetOut(output);
-        Module1.ach(fileName);
+        Module1.Import(fileName);
         Assert.Equal("(0 0 0) (2 0 0)\n(2 0 0) (0 2 0)\n(0 2 0) (0 0 0)\n(2 0 0) (2 2 0)\n(2 2 0) (0 2 0)\n", output.ToString());
     }
 }

@@ -5,14 +5,14 @@ namespace ATL
     [StructLayout(LayoutKind.Sequential, Size=0x4)]
     internal struct NativeHandle
     {
-        public static unsafe void CopyFrom(NativeHandle* e, NativeHandle* p)
+        public static unsafe void CopyFrom(NativeHandle* handle, NativeHandle* source)
         {
-            Module1.aeg(e, p);
+            Module1.CopyHandle(handle, source);
         }
 
-        public static unsafe void Destroy(NativeHandle* e)
+        public static unsafe void Destroy(NativeHandle* handle)
         {
-            Module1.aeh(e);
+            Module1.DestroyHandle(handle);
         }
     }
 }
